@@ -7,7 +7,6 @@ namespace Elvarel.App.Win
     using Framework.Windows;
     using log4net;
     using Elvarel.App.Win.Properties;
-    using DevExpress.XtraBars.Localization;
     using DevExpress.LookAndFeel;
     using DevExpress.UserSkins;
     using System.Reflection;

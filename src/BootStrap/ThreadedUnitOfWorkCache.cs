@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 using Elvarel.App.Model;
-using Elvarel.Framework.EFBase.UnitOfWork;
 using Elvarel.Framework.UnitOfWork;
 using log4net;
 

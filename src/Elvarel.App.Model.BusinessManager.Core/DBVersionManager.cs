@@ -1,0 +1,9 @@
+namespace Elvarel.App.Model.BusinessManager.Core
+{
+    /// <summary>
+    /// Verze databaze (singleton kontejneru).
+    /// </summary>
+    public class DBVersionManager
+    {
+    }
+}

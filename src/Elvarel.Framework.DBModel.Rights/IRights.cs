@@ -1,0 +1,9 @@
+namespace Elvarel.Framework.DBModel.Rights
+{
+    /// <summary>
+    /// Prava uzivatelu.
+    /// </summary>
+    public interface IRights
+    {
+    }
+}

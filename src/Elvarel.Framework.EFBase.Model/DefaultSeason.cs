@@ -1,0 +1,9 @@
+namespace Elvarel.Framework.EFBase.Model
+{
+    /// <summary>
+    /// Vychozi obdobi (singleton kontejneru).
+    /// </summary>
+    public class DefaultSeason
+    {
+    }
+}

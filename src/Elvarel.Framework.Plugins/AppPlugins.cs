@@ -1,0 +1,14 @@
+namespace Elvarel.Framework.Plugins
+{
+    /// <summary>
+    /// Kody pluginu aplikace.
+    /// </summary>
+    public enum AppPlugins
+    {
+        MainForm,
+        Rights,
+        UserDesigner,
+        AppStart,
+        VOC
+    }
+}

@@ -1,0 +1,10 @@
+namespace Elvarel.Framework.UnitOfWork
+{
+    /// <summary>
+    /// Prihlaseny uzivatel.
+    /// </summary>
+    public interface ILoggedUser
+    {
+        string Login { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Elvarel.Framework.Utils.Enums
+{
+    /// <summary>
+    /// Zakladni vycet definic formularu.
+    /// </summary>
+    public enum FormDefinitionBaseEnum
+    {
+    }
+}
