@@ -56,10 +56,11 @@ namespace Elvarel.App.Win.Tests
         [Fact]
         public void MenuFollowsPathsOrderAndRegistration()
         {
+            var image16 = new System.Drawing.Bitmap(16, 16);
             var plugins = new List<IAppPlugin>
             {
                 new Plugin("Voda", false, false, false,
-                    new PluginMenuItem { Caption = "B", MenuItemPath = @"#PLUGIN_NAME#/Data\/Import", Order = 2 },
+                    new PluginMenuItem { Caption = "B", MenuItemPath = @"#PLUGIN_NAME#/Data\/Import", Order = 2, Image16 = image16 },
                     new PluginMenuItem { Caption = "A", MenuItemPath = @"#PLUGIN_NAME#/Data\/Import", Order = 1, SideBarPath = "Vlastní" },
                     new PluginMenuItem { Caption = "Jen bar", MenuItemPath = "Voda", SideBarOnly = true },
                     new PluginMenuItem { Caption = "Jen menu", MenuItemPath = "Voda", MenuStripeOnly = true }),
@@ -86,6 +87,7 @@ namespace Elvarel.App.Win.Tests
 
                 Assert.Equal(new[] { "Odpady (DEMO)", "Vlastní", "Voda" }, navBar.Groups.Select(g => g.Caption).OrderBy(c => c));
                 Assert.Equal(new[] { "Jen bar", "B" }, navBar.Groups["Voda"].ItemLinks.Select(l => l.Item.Caption));
+                Assert.Same(image16, navBar.Groups["Voda"].ItemLinks[1].Item.LargeImage);
                 Assert.Equal(3 + 4, barManager.Items.Count);
             }
         }

@@ -197,7 +197,7 @@ namespace Elvarel.App.Win.Tests
         }
 
         [Fact]
-        public void ButtonsFillTestValuesRestoreUrlsAndToolTipDescribesCalculation()
+        public void ButtonsFillTestValuesRestoreUrlsBrowseFoldersAndToolTipDescribesCalculation()
         {
             MainContext.Plugins.InitFactory(AppPlugins.VOC, new RegisteredPlugin());
             string toolTip = null;
@@ -216,6 +216,13 @@ namespace Elvarel.App.Win.Tests
                 }
                 Assert.Equal("https://www.ispop.cz:443/ispop/ispop-ws/hlaseniupload/v20130505", dialog.Find<TextEdit>("edtIspopUrl").EditValue);
                 Assert.Equal("https://ws1.mojedatovaschranka.cz/DS/dz", dialog.Find<TextEdit>("edtIsdsUrl").EditValue);
+
+                dialog.Find<XtraTabControl>("xtraTabControl1").SelectedTabPageIndex = 1;
+                Ui.Run(() => dialog.Find<ButtonEdit>("edtPathUser").Controls.OfType<Button>().Single().PerformClick(), browser =>
+                {
+                    Assert.Contains("Folder", browser.Text);
+                    browser.DialogResult = DialogResult.Cancel;
+                });
 
                 var vypocty = dialog.Find<RadioGroup>("rgVypocty");
                 vypocty.ToolTipController.GetActiveObjectInfo += (sender, e) => toolTip = e.Info == null ? null : e.Info.Text;

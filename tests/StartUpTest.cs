@@ -128,11 +128,31 @@ namespace Elvarel.App.Win.Tests
         }
 
         [Fact]
-        public void GetDefaultExeConfigPathGivesFileOfLevel()
+        public void GetDefaultExeConfigPathGivesFileOfLevelEvenWhenMalformed()
         {
             Assert.Equal(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
                 BootStrap.BootStrap.GetDefaultExeConfigPath(ConfigurationUserLevel.None));
             Assert.EndsWith("user.config", BootStrap.BootStrap.GetDefaultExeConfigPath(ConfigurationUserLevel.PerUserRoamingAndLocal));
+
+            string malformed = Path.GetTempFileName();
+            File.WriteAllText(malformed, "<configuration><broken");
+            var setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ConfigurationFile = malformed;
+            var domain = AppDomain.CreateDomain("malformed", null, setup);
+            try
+            {
+                domain.DoCallBack(ConfigPathInNewDomain);
+                Assert.Equal(malformed, domain.GetData("ConfigPath"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void ConfigPathInNewDomain()
+        {
+            AppDomain.CurrentDomain.SetData("ConfigPath", BootStrap.BootStrap.GetDefaultExeConfigPath(ConfigurationUserLevel.None));
         }
 
         [Fact]
