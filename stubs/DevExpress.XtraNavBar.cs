@@ -40,7 +40,11 @@ namespace DevExpress.XtraNavBar
             foreach (var group in Groups)
             {
                 Controls.Add(new Label { Text = group.Caption, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
-                foreach (var link in group.ItemLinks.Where(l => group.Expanded))
+                if (!group.Expanded)
+                {
+                    continue;
+                }
+                foreach (var link in group.ItemLinks)
                 {
                     var linkLabel = new LinkLabel { Text = link.Item.Caption, AutoSize = true, Margin = new Padding(12, 0, 0, 4) };
                     var current = link;

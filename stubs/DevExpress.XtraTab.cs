@@ -1,4 +1,5 @@
-// Stand-in for the DevExpress tab control (commercial, not served), built on System.Windows.Forms.TabControl.
+// Stand-in for the DevExpress tab control (commercial, not served), built on System.Windows.Forms.TabControl,
+// and the layout and grid controls, which the program only names: plain empty controls.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

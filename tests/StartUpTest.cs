@@ -14,6 +14,7 @@ using Elvarel.Framework.DBModel.Rights;
 using Elvarel.Framework.Factory.Utils;
 using Elvarel.Framework.Plugins;
 using Elvarel.Framework.UI;
+using Elvarel.Plugin.All;
 using log4net;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
@@ -56,7 +57,7 @@ namespace Elvarel.App.Win.Tests
             Assert.Equal(FileSystem.GetExeAbsPath(), uiFactory.ModuleAbsPath);
             Assert.True(uiFactory.TestMode);
             // Ovzdusi replaces Base under the same key.
-            Assert.Equal(new[] { AppPlugins.UserDesigner, Plugin.All.AppPluginsAll.Ovzdusi }, MainContext.Plugins.List.Select(p => p.Kod).ToArray());
+            Assert.Equal(new[] { AppPlugins.UserDesigner, AppPluginsAll.Ovzdusi }, MainContext.Plugins.List.Select(p => p.Kod).ToArray());
         }
 
         [Fact]
@@ -102,9 +103,14 @@ namespace Elvarel.App.Win.Tests
             BootStrap.BootStrap.Start();
             var parameters = ObjectFactory.GetInstance<IParams>();
             var rights = ObjectFactory.GetInstance<IRights>();
+            parameters.Set(AppPluginsAll.MainApp, ParamsEnum.InfoPanelRss, true, true);
+            Assert.True(parameters.Get<bool>(AppPluginsAll.MainApp, ParamsEnum.InfoPanelRss));
+            Db.Scalar("DELETE FROM parametr WHERE nazev = @p0", "ParamsEnum.InfoPanelRss");
 
             BootStrap.BootStrap.Restart();
 
+            // The disposed parameters hold no value any more.
+            Assert.False(parameters.Get<bool>(AppPluginsAll.MainApp, ParamsEnum.InfoPanelRss));
             Assert.NotSame(parameters, ObjectFactory.GetInstance<IParams>());
             Assert.NotSame(rights, ObjectFactory.GetInstance<IRights>());
             BootStrap.BootStrap.Start();
