@@ -36,7 +36,10 @@ namespace DevExpress.XtraNavBar
         /// </summary>
         internal void Rebuild()
         {
-            Controls.Clear();
+            foreach (var control in Controls.Cast<Control>().ToList())
+            {
+                control.Dispose();
+            }
             foreach (var group in Groups)
             {
                 Controls.Add(new Label { Text = group.Caption, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });

@@ -50,7 +50,7 @@ namespace Elvarel.App.Win.Tests
             BootStrap.BootStrap.Start();
             BootStrap.BootStrap.TestMode = false;
 
-            var logFile = ((Hierarchy)LogManager.GetRepository()).Root.Appenders.OfType<FileAppender>().Single().File;
+            var logFile = LogFile();
             Assert.StartsWith((string)GlobalContext.Properties["LogPath"], logFile);
             Assert.Contains("Logging initialized and ready", ReadShared(logFile));
             var uiFactory = ObjectFactory.GetInstance<IUIFactory>();
@@ -173,7 +173,7 @@ namespace Elvarel.App.Win.Tests
             mainForm => mainForm.Close());
 
             Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
-            var logFile = ((Hierarchy)LogManager.GetRepository()).Root.Appenders.OfType<FileAppender>().Single().File;
+            var logFile = LogFile();
             Assert.Contains("FATAL Elvarel.App.Win.Program - Runtime thread fatal error: ", ReadShared(logFile));
             Assert.Contains("chyba vlakna UI", ReadShared(logFile));
 
@@ -199,6 +199,11 @@ namespace Elvarel.App.Win.Tests
                     other.Kill();
                 }
             }
+        }
+
+        private static string LogFile()
+        {
+            return ((Hierarchy)LogManager.GetRepository()).Root.Appenders.OfType<FileAppender>().Single().File;
         }
 
         private static string ReadShared(string file)
