@@ -219,6 +219,7 @@ namespace DevExpress.XtraEditors
         protected BaseEdit()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            DataBindings.CollectionChanged += DataBindings_CollectionChanged;
         }
 
         public event EventHandler EditValueChanged;
@@ -277,6 +278,28 @@ namespace DevExpress.XtraEditors
             }
             _editValue = value;
             RaiseEditValueChanged();
+        }
+
+        /// <summary>
+        /// Reads a binding's value again when its BindingSource reports the bound property changed, as .NET
+        /// Framework's Binding does and Mono's does not.
+        /// </summary>
+        private void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            var binding = e.Element as Binding;
+            var source = binding == null ? null : binding.DataSource as BindingSource;
+            if (e.Action != CollectionChangeAction.Add || source == null)
+            {
+                return;
+            }
+            source.ListChanged += (s, a) =>
+            {
+                if (a.ListChangedType == ListChangedType.ItemChanged && a.PropertyDescriptor != null
+                    && a.PropertyDescriptor.Name == binding.BindingMemberInfo.BindingField)
+                {
+                    binding.ReadValue();
+                }
+            };
         }
 
         private void RaiseEditValueChanged()

@@ -187,6 +187,24 @@ namespace Elvarel.App.Win.Tests
             Assert.Equal("Mesic", MainContext.Parameters.Get<NewRecordSettings>(AppPluginsAll.Ovzdusi, ParamsEnum.NewRecordSettings).VyplneniObdobiStr);
         }
 
+        [Fact]
+        public void ClickedPeriodChoiceEnablesItsEditorsAtOnce()
+        {
+            MainContext.Parameters.Set(AppPluginsAll.Ovzdusi, ParamsEnum.NewRecordSettings, new NewRecordSettings { VyplneniObdobiStr = "Mesic" }, false);
+            OpenSettings(dialog =>
+            {
+                dialog.Find<XtraTabControl>("xtraTabControl1").SelectedTabPageIndex = 4;
+                var items = dialog.Find<RadioGroup>("radioGroup1").Controls.OfType<RadioButton>();
+                foreach (var choice in new[] { "Vlastní období", "Měsíc", "Rok", "Aktuální datum" })
+                {
+                    items.Single(i => i.Text == choice).PerformClick();
+                    Assert.Equal(new[] { choice == "Vlastní období", choice == "Vlastní období", choice == "Měsíc", choice == "Rok" },
+                        new[] { "dateEdit1", "dateEdit2", "radioGroup3", "radioGroup4" }.Select(n => dialog.Find<Control>(n).Enabled));
+                }
+                Cancel(dialog);
+            });
+        }
+
         private class RegisteredPlugin : AppPlugin
         {
             public RegisteredPlugin() : base(AppPlugins.VOC, "VOC")
