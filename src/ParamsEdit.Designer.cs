@@ -669,7 +669,7 @@ namespace Elvarel.App.Win
             // 
             // radioGroup3
             // 
-            this.radioGroup3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.copyRecordSettingsBindingSource, "RokZObdobi", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.radioGroup3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.copyRecordSettingsBindingSource, "MesicZObdobi", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.radioGroup3.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.copyRecordSettingsBindingSource, "MesicZObdobiVisible", true));
             this.radioGroup3.Location = new System.Drawing.Point(125, 63);
             this.radioGroup3.Name = "radioGroup3";

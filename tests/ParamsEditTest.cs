@@ -201,8 +201,14 @@ namespace Elvarel.App.Win.Tests
                     Assert.Equal(new[] { choice == "Vlastní období", choice == "Vlastní období", choice == "Měsíc", choice == "Rok" },
                         new[] { "dateEdit1", "dateEdit2", "radioGroup3", "radioGroup4" }.Select(n => dialog.Find<Control>(n).Enabled));
                 }
-                Cancel(dialog);
+                items.Single(i => i.Text == "Měsíc").PerformClick();
+                dialog.Find<RadioGroup>("radioGroup3").Controls.OfType<RadioButton>().Single(i => i.Text == "Podle období").PerformClick();
+                Ok(dialog);
             });
+
+            // The month choice is saved as the month setting and leaves the year setting alone.
+            var saved = MainContext.Parameters.Get<NewRecordSettings>(AppPluginsAll.Ovzdusi, ParamsEnum.NewRecordSettings);
+            Assert.Equal(new[] { true, false }, new[] { saved.MesicZObdobi, saved.RokZObdobi });
         }
 
         private class RegisteredPlugin : AppPlugin

@@ -14,6 +14,7 @@ namespace Elvarel.Plugin.All
         private string _vyplneniObdobiStr;
         private DateTime? _od;
         private DateTime? _do;
+        private bool _mesicZObdobi;
         private bool _rokZObdobi;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -60,6 +61,16 @@ namespace Elvarel.Plugin.All
             {
                 _do = value;
                 OnPropertyChanged("Do");
+            }
+        }
+
+        public bool MesicZObdobi
+        {
+            get { return _mesicZObdobi; }
+            set
+            {
+                _mesicZObdobi = value;
+                OnPropertyChanged("MesicZObdobi");
             }
         }
 
