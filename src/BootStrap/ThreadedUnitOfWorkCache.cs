@@ -29,14 +29,17 @@ namespace Elvarel.App.Win.BootStrap
         }
 
         /// <summary>
-        /// Iterates the dictionary without taking the lock used elsewhere.
+        /// Iterates the dictionary under the lock used elsewhere.
         /// </summary>
         public void SetLogedUserToAllThreads(ILoggedUser logedUser) 
         {
-            foreach (var key in _threads.Keys) 
+            lock (_threads)
             {
-                Elvarel.App.Model.IUnitOfWork unit = _threads[key];
-                unit.CurrentLoggedUser = logedUser;
+                foreach (var key in _threads.Keys) 
+                {
+                    Elvarel.App.Model.IUnitOfWork unit = _threads[key];
+                    unit.CurrentLoggedUser = logedUser;
+                }
             }
         }
 
@@ -112,7 +115,10 @@ namespace Elvarel.App.Win.BootStrap
             // unit of work.
             if (_threads != null)
             {
-                _threads.Clear();
+                lock (_threads)
+                {
+                    _threads.Clear();
+                }
             }
         }
 
