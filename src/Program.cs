@@ -52,7 +52,7 @@ namespace Elvarel.App.Win
                 }
                 // Culture is set before skins and the main form are created so resources resolve
                 // in the chosen language.
-                InitCunlture(cult);
+                InitCulture(cult);
                 InitSkinAndStyle();
             }
             catch (Exception ex)
@@ -105,7 +105,7 @@ namespace Elvarel.App.Win
             catch { }
         }
 
-        private static void InitCunlture(string cultureSign)
+        private static void InitCulture(string cultureSign)
         {
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(cultureSign);
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(cultureSign);
