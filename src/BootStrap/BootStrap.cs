@@ -207,15 +207,14 @@ namespace Elvarel.App.Win.BootStrap
             catch
             {
             }
-            string configFilePath = configFile;
             string logDir = Path.Combine(userSettings, "Logs");
             // Set before the configuration is read so that the config file can use these values as
             // properties in its appender paths.
             log4net.GlobalContext.Properties["LogPath"] = logDir;
             log4net.GlobalContext.Properties["ApplicationName"] = Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.FileName);
-            var configFileInfo = new FileInfo(configFilePath);
+            var configFileInfo = new FileInfo(configFile);
 
-            if (File.Exists(configFilePath))
+            if (File.Exists(configFile))
             {
                 // Watching the file means changes to log4net.config take effect while the
                 // application runs.
@@ -228,7 +227,7 @@ namespace Elvarel.App.Win.BootStrap
                 // the warning is written at Debug level.
                 BasicConfigurator.Configure();
                 log = LogManager.GetLogger(typeof (BootStrap));
-                log.DebugFormat("Log4Net initialization failed! File {0} not found.", configFilePath);
+                log.DebugFormat("Log4Net initialization failed! File {0} not found.", configFile);
             }
             log.Info("----------- Logging initialized and ready -----------");
             log.DebugFormat("User Settings directory: {0}", userSettings);
