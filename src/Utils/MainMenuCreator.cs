@@ -171,14 +171,14 @@ namespace Elvarel.App.Win.Utils
             for (int i = this._mainBarManager.Items.Count - 1; i >= 0; i--)
             {
                 if (this._mainBarManager.Items[i] is BarButtonItem
-                    && (this._mainBarManager.Items[i] as BarButtonItem).Tag is PluginMenuItem)
+                    && this._mainBarManager.Items[i].Tag is PluginMenuItem)
                 {
-                    this._mainBarManager.Items.Remove(this._mainBarManager.Items[i] as BarButtonItem);
+                    this._mainBarManager.Items.Remove(this._mainBarManager.Items[i]);
                 }
                 else if (this._mainBarManager.Items[i] is BarSubItem
-                    && (this._mainBarManager.Items[i] as BarSubItem).Tag as string == "PLUGIN_ITEM")
+                    && this._mainBarManager.Items[i].Tag as string == "PLUGIN_ITEM")
                 {
-                    this._mainBarManager.Items.Remove(this._mainBarManager.Items[i] as BarSubItem);
+                    this._mainBarManager.Items.Remove(this._mainBarManager.Items[i]);
                 }
             }
 
