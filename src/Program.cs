@@ -120,7 +120,6 @@ namespace Elvarel.App.Win
             // Nastaveni skinu
             SkinManager.EnableFormSkins();
             BonusSkins.Register();
-            BonusSkins.Register();
 
             // nebo je ten skin v knihovne, pokud se jedna o vlastni
             // vzheled ve forme skinu
