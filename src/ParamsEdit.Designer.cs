@@ -579,7 +579,7 @@ namespace Elvarel.App.Win
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.edtFileAttachmentPath.Size = new System.Drawing.Size(477, 20);
             this.edtFileAttachmentPath.TabIndex = 25;
-            this.edtFileAttachmentPath.ClickButtonAdd += new Elvarel.Framework.Windows.Controls.IniButtonEdit.ClickButtonHandler(this.iniButtonEdit1_ClickButtonAdd);
+            this.edtFileAttachmentPath.ClickButtonAdd += new Elvarel.Framework.Windows.Controls.IniButtonEdit.ClickButtonHandler(this.edtFileAttachmentPath_ClickButtonAdd);
             // 
             // tabPluginOvzdusi
             // 

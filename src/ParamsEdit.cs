@@ -371,7 +371,7 @@ namespace Elvarel.App.Win
             edtIspopUrlValidace.EditValue = _ispopUrlValidace;
         }
 
-        private void iniButtonEdit1_ClickButtonAdd(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        private void edtFileAttachmentPath_ClickButtonAdd(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
