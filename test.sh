@@ -12,7 +12,13 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 
 cluster=$(pg_lsclusters -h | awk 'NR==1 {print $1" "$2}')
-as_root pg_ctlcluster $cluster start 2>/dev/null || true
+if ! pg_isready -q; then
+    # A socket lock left by a postgres that no longer runs (e.g. from a machine snapshot) stops the start.
+    for lock in /var/run/postgresql/.s.PGSQL.*.lock; do
+        if [ -e "$lock" ] && [ "$(cat "/proc/$(head -1 "$lock")/comm" 2>/dev/null)" != postgres ]; then as_root rm -f "$lock"; fi
+    done
+    as_root pg_ctlcluster $cluster start
+fi
 as_postgres psql -qtc "SELECT 1 FROM pg_roles WHERE rolname = 'elvarel'" | grep -q 1 \
     || as_postgres psql -qc "CREATE ROLE elvarel LOGIN PASSWORD 'elvarel'"
 as_postgres psql -qtc "SELECT 1 FROM pg_database WHERE datname = 'elvarel'" | grep -q 1 \
